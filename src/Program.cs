@@ -23,8 +23,9 @@ namespace XPing
             BonusSkins.Register();
             AppearanceObject.DefaultFont = new Font("微软雅黑", 9);
             SkinManager.EnableFormSkins();
-            //设置默认Skin
-            UserLookAndFeel.Default.SetSkinStyle("DevExpress Dark Style");
+            //设置默认Skin，配置文件中指定的优先
+            string skinName = PanelData.GetInstance().GetSkinName();
+            UserLookAndFeel.Default.SetSkinStyle(skinName == "" ? "DevExpress Dark Style" : skinName);
             
             bool ret;
             // The named mutex limits the tool to one running copy. ret is true only in the process
