@@ -42,6 +42,8 @@ namespace XPing.Tests
             SynchronizationContext.SetSynchronizationContext(null);
             typeof(PingPanel).Assembly.GetType("XPing.PanelData").GetField("instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Application.ThreadException += onError;
+            // The timers update the rows on pool threads: the grid must be touched on its own thread only.
+            Control.CheckForIllegalCrossThreadCalls = true;
             try
             {
                 timer.Start();

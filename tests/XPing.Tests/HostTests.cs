@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -31,7 +32,7 @@ namespace XPing.Tests
                     Assert.Equal("0ms", row[3]);
                     Assert.Matches("^0/[0-9]+$", row[4]);
                 }
-                Assert.Equal(new[] { "localhost", "127.0.0.1" }, new[] { App.Shown(form)[0][0], App.Shown(form)[1][0] });
+                Assert.Equal(new[] { "localhost", "127.0.0.1" }, App.Shown(form).Select(row => row[0]));
             });
         }
 
