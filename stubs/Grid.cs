@@ -164,7 +164,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.CellMouseClick += GridControl_CellMouseClick;
         }
 
-        public object GetRowCellValue(int rowHandle, GridColumn column)
+        private object GetRowCellValue(int rowHandle, GridColumn column)
         {
             System.Collections.IList rows = GridControl.DataRows;
             if (rowHandle < 0 || rowHandle >= rows.Count)

@@ -111,6 +111,12 @@ namespace XPing.Tests
             return grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells.Cast<DataGridViewCell>().Select(cell => (string)cell.FormattedValue).ToArray()).ToArray();
         }
 
+        /// <summary>The total of a row's 错误率 "failed/total".</summary>
+        public static int Total(string[] row)
+        {
+            return int.Parse(row[4].Split('/')[1]);
+        }
+
         public static string[] Row(PingPanel form, string host)
         {
             return Shown(form).FirstOrDefault(row => row[0] == host);

@@ -9,11 +9,6 @@ namespace XPing.Tests
 {
     public class HostTests
     {
-        private static int Total(string[] row)
-        {
-            return int.Parse(row[4].Split('/')[1]);
-        }
-
         [Fact]
         public void AddedHostsShowTheirFiguresGrowing()
         {
@@ -24,7 +19,7 @@ namespace XPing.Tests
                 TextEdit box = App.Field<TextEdit>(form, "tePing");
                 Assert.Equal("", box.Text);
                 Assert.True(box.Focused);
-                App.WaitFor(() => App.Shown(form).Length == 2 && Total(App.Row(form, "localhost")) >= 3 && Total(App.Row(form, "127.0.0.1")) >= 3);
+                App.WaitFor(() => App.Shown(form).Length == 2 && App.Total(App.Row(form, "localhost")) >= 3 && App.Total(App.Row(form, "127.0.0.1")) >= 3);
                 foreach (string[] row in App.Shown(form))
                 {
                     Assert.Equal("127.0.0.1", row[1]);
@@ -42,7 +37,7 @@ namespace XPing.Tests
             App.Run(form =>
             {
                 App.Add(form, "nohost.invalid");
-                App.WaitFor(() => App.Row(form, "nohost.invalid") != null && Total(App.Row(form, "nohost.invalid")) >= 2);
+                App.WaitFor(() => App.Row(form, "nohost.invalid") != null && App.Total(App.Row(form, "nohost.invalid")) >= 2);
                 string[] row = App.Row(form, "nohost.invalid");
                 Assert.Equal("-", row[1]);
                 Assert.Equal("请求超时", row[2]);

@@ -47,7 +47,7 @@ namespace XPing.Tests
 
         private static int Total(PingPanel form, string host)
         {
-            return int.Parse(App.Row(form, host)[4].Split('/')[1]);
+            return App.Total(App.Row(form, host));
         }
 
         [Fact]
