@@ -27,8 +27,8 @@ namespace XPing
 
         /// <summary>
         /// Keeps the value of the appSettings entry whose key is SkinName. A later match overwrites
-        /// an earlier one. Any failure, such as a missing file, node or attribute, is swallowed and
-        /// leaves skinName empty.
+        /// an earlier one. A comment or an entry without a key is skipped. Any other failure, such as a
+        /// missing file or node, is swallowed and leaves skinName empty.
         /// </summary>
         private PanelData()
         {
@@ -45,7 +45,7 @@ namespace XPing
                     {
                         foreach (XmlNode childNode in node)
                         {
-                            if (childNode.Attributes["key"].Value.Equals(SKINNAME))
+                            if (SKINNAME.Equals(childNode.Attributes?["key"]?.Value))
                             {
                                 skinName = childNode.Attributes["value"].Value;
                             }

@@ -40,6 +40,10 @@ namespace XPing
         /// </summary>
         private readonly BindingList<PingData> collection = new BindingList<PingData>();
         private StateValue stateValue = new StateValue();
+        /// <summary>
+        /// Maps each host text to the Ping its timer sends with, disposed on remove and on close.
+        /// </summary>
+        private Hashtable pingTable = new Hashtable();
 
         #endregion
 
@@ -61,9 +65,9 @@ namespace XPing
                 realTimeSource.DataSource = null;
                 realTimeSource.Dispose();
             }
-            if (stateValue.ping != null)
+            foreach (DictionaryEntry item in pingTable)
             {
-                stateValue.ping.Dispose();
+                (item.Value as System.Net.NetworkInformation.Ping).Dispose();
             }
             
             foreach (DictionaryEntry item in tmTable)
@@ -106,6 +110,7 @@ namespace XPing
             // Hashtable.Add throws on a duplicate key. The website check above keeps the keys
             // unique.
             tmTable.Add(tePing.Text, t);
+            pingTable.Add(tePing.Text, stateValue.ping);
             tePing.Text = "";
             tePing.Focus();
             
@@ -121,7 +126,12 @@ namespace XPing
             PingReply reply = null;
             StateValue state = obj as StateValue;
             string ss = state.pingtext;
-
+            // A Ping sends one request at a time: a tick that comes while this host's last send
+            // still runs is skipped.
+            if (!Monitor.TryEnter(state))
+            {
+                return;
+            }
 
             try
             {
@@ -130,16 +140,36 @@ namespace XPing
                 reply = state.ping.Send(ss, 1000);
                 if (reply.Status == IPStatus.Success)
                 {
-                    for (int i = 0; i < collection.Count; i++)
+                    lock (collection)
                     {
-                        if (collection[i].website.Equals(ss))
+                        for (int i = 0; i < collection.Count; i++)
                         {
-                            collection[i].Update(reply);
-                            collection.ResetItem(i);
+                            if (collection[i].website.Equals(ss))
+                            {
+                                collection[i].Update(reply);
+                                collection.ResetItem(i);
+                            }
                         }
                     }
                 }
                 else
+                {
+                    lock (collection)
+                    {
+                        for (int i = 0; i < collection.Count; i++)
+                        {
+                            if (collection[i].website.Equals(ss))
+                            {
+                                collection[i].UpdateErr();
+                                collection.ResetItem(i);
+                            }
+                        }
+                    }
+                }
+            }
+            catch
+            {
+                lock (collection)
                 {
                     for (int i = 0; i < collection.Count; i++)
                     {
@@ -151,18 +181,7 @@ namespace XPing
                     }
                 }
             }
-            catch
-            {
-                for (int i = 0; i < collection.Count; i++)
-                {
-                    if (collection[i].website.Equals(ss))
-                    {
-                        collection[i].UpdateErr();
-                        collection.ResetItem(i);
-                    }
-                }
-            }
-            
+            Monitor.Exit(state);
         }
 
 
@@ -261,8 +280,13 @@ namespace XPing
             t.Dispose();
             // The focused row handle is used as the collection index. They line up because sorting
             // and filtering are turned off on gvPing.
-            collection.RemoveAt(gvPing.FocusedRowHandle);
+            lock (collection)
+            {
+                collection.RemoveAt(gvPing.FocusedRowHandle);
+            }
             tmTable.Remove(url);
+            (pingTable[url] as System.Net.NetworkInformation.Ping).Dispose();
+            pingTable.Remove(url);
             website.Remove(url);
             webFlg.Remove(url);
         }
