@@ -192,7 +192,7 @@ namespace XPing
 
         private void tePing_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyValue == 13)
+            if (e.KeyCode == Keys.Enter)
             {
                 sbPing_Click(null, null);
             }
@@ -261,17 +261,15 @@ namespace XPing
             Timer t = tmTable[url] as Timer;
             // Due time 0 pings at once and resumes the 1000 ms period.
             t.Change(0, 1000);
-            // 0 equals CONTINUE.
-            webFlg[url] = 0;
+            webFlg[url] = CONTINUE;
         }
 
         private void bbiStop_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             Timer t = tmTable[url] as Timer;
-            // Due time -1 stops the timer without disposing it, so Continue can restart it.
-            t.Change(-1, 1000);
-            // 1 equals STOP.
-            webFlg[url] = 1;
+            // An infinite due time stops the timer without disposing it, so Continue can restart it.
+            t.Change(Timeout.Infinite, 1000);
+            webFlg[url] = STOP;
         }
 
         private void bbiRemove_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
