@@ -125,7 +125,7 @@ namespace XPing
         {
             PingReply reply = null;
             StateValue state = obj as StateValue;
-            string ss = state.pingtext;
+            string host = state.pingtext;
             // A Ping sends one request at a time: a tick that comes while this host's last send
             // still runs is skipped.
             if (!Monitor.TryEnter(state))
@@ -137,14 +137,14 @@ namespace XPing
             {
                 // Send can throw, for example on a name that cannot be resolved. The catch below
                 // records that as a failure too.
-                reply = state.ping.Send(ss, 1000);
+                reply = state.ping.Send(host, 1000);
                 if (reply.Status == IPStatus.Success)
                 {
                     lock (collection)
                     {
                         for (int i = 0; i < collection.Count; i++)
                         {
-                            if (collection[i].website.Equals(ss))
+                            if (collection[i].website.Equals(host))
                             {
                                 collection[i].Update(reply);
                                 collection.ResetItem(i);
@@ -158,7 +158,7 @@ namespace XPing
                     {
                         for (int i = 0; i < collection.Count; i++)
                         {
-                            if (collection[i].website.Equals(ss))
+                            if (collection[i].website.Equals(host))
                             {
                                 collection[i].UpdateErr();
                                 collection.ResetItem(i);
@@ -173,7 +173,7 @@ namespace XPing
                 {
                     for (int i = 0; i < collection.Count; i++)
                     {
-                        if (collection[i].website.Equals(ss))
+                        if (collection[i].website.Equals(host))
                         {
                             collection[i].UpdateErr();
                             collection.ResetItem(i);
@@ -303,13 +303,13 @@ namespace XPing
     {
         public StateValue() { }
 
-        private string sPingtest;
+        private string sPingtext;
         private System.Net.NetworkInformation.Ping pping;
 
         public string pingtext
         {
-            get { return sPingtest; }
-            set { sPingtest = value; }
+            get { return sPingtext; }
+            set { sPingtext = value; }
         }
 
         public System.Net.NetworkInformation.Ping ping
