@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System;
 using System.ComponentModel;
 using System.Collections;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using System.Threading;
@@ -33,7 +34,7 @@ namespace XPing
         /// <summary>
         /// Host texts already added. sbPing_Click checks this list to refuse duplicates.
         /// </summary>
-        private System.Collections.Generic.List<string> website = new System.Collections.Generic.List<string>();
+        private List<string> website = new List<string>();
         /// <summary>
         /// One row per host. OnTimer finds a host's row by comparing the row's website with the
         /// host text.
@@ -67,7 +68,7 @@ namespace XPing
             }
             foreach (DictionaryEntry item in pingTable)
             {
-                (item.Value as System.Net.NetworkInformation.Ping).Dispose();
+                (item.Value as Ping).Dispose();
             }
             
             foreach (DictionaryEntry item in tmTable)
@@ -105,7 +106,7 @@ namespace XPing
             // state. The stateValue field keeps only the latest one.
             stateValue = new StateValue();
             stateValue.pingtext = tePing.Text;
-            stateValue.ping = new System.Net.NetworkInformation.Ping();
+            stateValue.ping = new Ping();
             Timer t = new Timer(new TimerCallback(OnTimer), stateValue, 0, 1000);
             // Hashtable.Add throws on a duplicate key. The website check above keeps the keys
             // unique.
@@ -283,7 +284,7 @@ namespace XPing
                 collection.RemoveAt(gvPing.FocusedRowHandle);
             }
             tmTable.Remove(url);
-            (pingTable[url] as System.Net.NetworkInformation.Ping).Dispose();
+            (pingTable[url] as Ping).Dispose();
             pingTable.Remove(url);
             website.Remove(url);
             webFlg.Remove(url);
@@ -304,7 +305,7 @@ namespace XPing
         public StateValue() { }
 
         private string sPingtext;
-        private System.Net.NetworkInformation.Ping pping;
+        private Ping pping;
 
         public string pingtext
         {
@@ -312,7 +313,7 @@ namespace XPing
             set { sPingtext = value; }
         }
 
-        public System.Net.NetworkInformation.Ping ping
+        public Ping ping
         {
             get { return pping; }
             set { pping = value; }
@@ -402,9 +403,8 @@ namespace XPing
             time = long.Parse(split[0]) + time;
             long idx = long.Parse(split[1]) + 1;
             avgTag = time.ToString() + "|" + idx.ToString();
-            long avgT = time / idx;
-            avg = avgT.ToString();
-            string[] split1 = err.ToString().Split('/');
+            avg = (time / idx).ToString();
+            string[] split1 = err.Split('/');
             long count = long.Parse(split1[0]);
             long all = long.Parse(split1[1]) + 1;
             err = string.Format("{0}/{1}", count, all);
@@ -417,7 +417,7 @@ namespace XPing
         public void UpdateErr()
         {
             ping = "请求超时";
-            string[] split = err.ToString().Split('/');
+            string[] split = err.Split('/');
             long count = long.Parse(split[0]) + 1;
             long all = long.Parse(split[1]) + 1;
             err = string.Format("{0}/{1}", count, all);
