@@ -21,7 +21,7 @@ namespace XPing
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PingPanel));
             this.sbPing = new DevExpress.XtraEditors.SimpleButton();
             this.tePing = new DevExpress.XtraEditors.TextEdit();
-            this.simpleButton1 = new DevExpress.XtraEditors.SimpleButton();
+            this.sbTip = new DevExpress.XtraEditors.SimpleButton();
             this.gcPing = new DevExpress.XtraGrid.GridControl();
             this.gvPing = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcWebsite = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -67,14 +67,14 @@ namespace XPing
             this.tePing.TabIndex = 2;
             this.tePing.KeyUp += new System.Windows.Forms.KeyEventHandler(this.tePing_KeyUp);
             // 
-            // simpleButton1
+            // sbTip
             // 
-            this.simpleButton1.Location = new System.Drawing.Point(581, 11);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new System.Drawing.Size(17, 26);
-            this.simpleButton1.TabIndex = 5;
-            this.simpleButton1.Text = "?";
-            this.simpleButton1.Click += new System.EventHandler(this.simpleButton1_Click);
+            this.sbTip.Location = new System.Drawing.Point(581, 11);
+            this.sbTip.Name = "sbTip";
+            this.sbTip.Size = new System.Drawing.Size(17, 26);
+            this.sbTip.TabIndex = 5;
+            this.sbTip.Text = "?";
+            this.sbTip.Click += new System.EventHandler(this.sbTip_Click);
             // 
             // gcPing
             // 
@@ -257,7 +257,7 @@ namespace XPing
             this.Controls.Add(this.gcPing);
             this.Controls.Add(this.sbPing);
             this.Controls.Add(this.tePing);
-            this.Controls.Add(this.simpleButton1);
+            this.Controls.Add(this.sbTip);
             this.Controls.Add(this.barDockControlLeft);
             this.Controls.Add(this.barDockControlRight);
             this.Controls.Add(this.barDockControlBottom);
@@ -286,7 +286,7 @@ namespace XPing
 
         private DevExpress.XtraEditors.SimpleButton sbPing;
         private DevExpress.XtraEditors.TextEdit tePing;
-        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton sbTip;
         private DevExpress.XtraGrid.GridControl gcPing;
         private DevExpress.XtraGrid.Views.Grid.GridView gvPing;
         private DevExpress.XtraGrid.Columns.GridColumn gcWebsite;

@@ -292,7 +292,7 @@ namespace XPing
 
         #endregion
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void sbTip_Click(object sender, EventArgs e)
         {
             Tip tip = new Tip();
             tip.ShowDialog();

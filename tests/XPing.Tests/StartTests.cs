@@ -45,7 +45,7 @@ namespace XPing.Tests
                     }
                 };
                 closer.Start();
-                App.Field<SimpleButton>(form, "simpleButton1").PerformClick();
+                App.Field<SimpleButton>(form, "sbTip").PerformClick();
                 closer.Dispose();
             });
             Assert.Equal("提示", title);
